@@ -41,7 +41,10 @@ namespace AutoRecorder
         public AutoRecorder()
         {            
             InitializeComponent();
-            
+            // Under Mono the grid rebuilds its new row when the form's BindingContext is first
+            // made, which happens lazily on the first combo cell read in PathsReader; made here,
+            // the first demo of the list is not lost with the old row.
+            BindingContext = new BindingContext();
            
         }
 
