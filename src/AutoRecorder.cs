@@ -538,9 +538,7 @@ namespace AutoRecorder
 
                         ProcessStartInfo GAME = new ProcessStartInfo();
                         GAME.FileName = GAMERECORDER;
-                        // GAMEMOD is joined directly to "+exec" with no space between them, unlike
-                        // in the batch file.
-                        GAME.Arguments = @" +set fs_game " + GAMEMOD  + @"+exec autoexec.cfg +wait 30 +exec demos.cfg + wait 150 +vstr demo0"; // argumentos de execucao do jogo selecionado
+                        GAME.Arguments = @" +set fs_game " + GAMEMOD  + @" +exec autoexec.cfg +wait 30 +exec demos.cfg + wait 150 +vstr demo0"; // argumentos de execucao do jogo selecionado
                         GAME.WorkingDirectory = GAMEPATH; // endereco do jogo selecionado
                         Process.Start(GAME); // inicializa o processo com os parametros escolhidos
                         System.Threading.Thread.Sleep(400);
@@ -685,7 +683,7 @@ namespace AutoRecorder
                                     // The recording is stopped at the widened stop frame before
                                     // "next" continues the chain. cl_avidemo then starts recording
                                     // right after this line is scheduled.
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"cl_Avidemo 0; vstr next stop\"");
+                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"cl_Avidemo 0; vstr next\"");
                                     cg_save.WriteLine("cl_avidemo " + __Fps);
                                 }
 
@@ -722,10 +720,9 @@ namespace AutoRecorder
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
                                     cg_save.WriteLine("exec_at_time " + var2 + " " + "\"wav_stoprecord; vstr next\"");
-                                    // Every audio row except the last records to a file named only
-                                    // after the demo. The last audio row also appends the row
-                                    // index.
-                                    cg_save.WriteLine("wav_record " + __Demos[i] );
+                                    // Every audio row records to a file named after the demo and
+                                    // the row index, so two cuts of one demo keep apart.
+                                    cg_save.WriteLine("wav_record " + __Demos[i] + "_" + i);
                                 }
 
                                

@@ -73,6 +73,24 @@ namespace AutoRecorder.Tests
             finally { timer.Dispose(); }
         }
 
+        /// <summary>
+        /// Fills the offset and Config boxes and adds grid rows of Demos, Video | Audio, Start
+        /// Frame, Stop Frame, Exec, Exec at time; a demo cell gets its name in its list.
+        /// </summary>
+        public static void Fill(AutoRecorder form, string offset, string config, params object[][] rows)
+        {
+            Get<TextBox>(form, "textBox_offset").Text = offset;
+            Get<TextBox>(form, "textBox_avidemo").Text = config;
+            var grid = Get<DataGridView>(form, "dataGrid");
+            foreach (object[] cells in rows)
+            {
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                ((DataGridViewComboBoxCell)row.Cells[0]).Items.Add(cells[0]);
+                for (int j = 0; j < cells.Length; j++)
+                    row.Cells[j].Value = cells[j];
+            }
+        }
+
         public static T Get<T>(object owner, string field)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
