@@ -338,7 +338,7 @@ namespace AutoRecorder
             this.button_save.TabIndex = 6;
             this.button_save.Text = "Save";
             this.button_save.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.toolTip.SetToolTip(this.button_save, "Click here to open your settings");
+            this.toolTip.SetToolTip(this.button_save, "Click here to save your settings");
             this.button_save.UseVisualStyleBackColor = true;
             this.button_save.Click += new System.EventHandler(this.button_save_Click);
             // 
@@ -352,7 +352,7 @@ namespace AutoRecorder
             this.button_open.TabIndex = 7;
             this.button_open.Text = "Open";
             this.button_open.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.toolTip.SetToolTip(this.button_open, "Click here to save your settings");
+            this.toolTip.SetToolTip(this.button_open, "Click here to open your settings");
             this.button_open.UseVisualStyleBackColor = true;
             this.button_open.Click += new System.EventHandler(this.button_open_Click);
             // 

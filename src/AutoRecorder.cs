@@ -1300,7 +1300,7 @@ namespace AutoRecorder
 
         private void AboutMenu_Click(object sender, EventArgs e)
         {
-
+            MessageBox.Show("Turns a list of cuts from ET and RTCW demos into the game's scripts that record them.", "Auto Recorder BETA", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         }
 

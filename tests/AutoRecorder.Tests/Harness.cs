@@ -91,6 +91,27 @@ namespace AutoRecorder.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a step in an AppDomain of its own and returns what it set as "result". There
+        /// Assembly.GetEntryAssembly() is null, so Application.Restart throws NotSupportedException
+        /// after the file is written instead of starting a second test host, and Application.Exit
+        /// closes only that domain's forms.
+        /// </summary>
+        public static object InOtherDomain(CrossAppDomainDelegate step, string input = null)
+        {
+            AppDomain domain = AppDomain.CreateDomain("other", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.SetData("input", input);
+                domain.DoCallBack(step);
+                return domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
         public static T Get<T>(object owner, string field)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)

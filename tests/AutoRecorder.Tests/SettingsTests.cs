@@ -8,27 +8,7 @@ namespace AutoRecorder.Tests
 {
     public class SettingsTests
     {
-        /// <summary>
-        /// Runs a step in an AppDomain of its own, where Assembly.GetEntryAssembly() is null, so
-        /// that Application.Restart throws NotSupportedException after the file is written instead
-        /// of starting a second test host. Returns whether the step reached the restart.
-        /// </summary>
-        static bool RestartsInOtherDomain(CrossAppDomainDelegate step, string menu = null)
-        {
-            AppDomain domain = AppDomain.CreateDomain("restart", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.SetData("menu", menu);
-                domain.DoCallBack(step);
-                return domain.GetData("restarted") != null;
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
-        static AutoRecorder ShowMain()
+        internal static AutoRecorder ShowMain()
         {
             var main = new AutoRecorder();
             main.Show();
@@ -38,7 +18,7 @@ namespace AutoRecorder.Tests
         static void Restarted(Action click)
         {
             try { click(); }
-            catch (NotSupportedException) { AppDomain.CurrentDomain.SetData("restarted", true); }
+            catch (NotSupportedException) { AppDomain.CurrentDomain.SetData("result", "restarted"); }
         }
 
         static void FillAndSaveSettings()
@@ -54,7 +34,7 @@ namespace AutoRecorder.Tests
 
         static void ClickGameMenu()
         {
-            Restarted(Harness.Get<ToolStripMenuItem>(ShowMain(), (string)AppDomain.CurrentDomain.GetData("menu")).PerformClick);
+            Restarted(Harness.Get<ToolStripMenuItem>(ShowMain(), (string)AppDomain.CurrentDomain.GetData("input")).PerformClick);
         }
 
         [Fact]
@@ -65,7 +45,7 @@ namespace AutoRecorder.Tests
                 h.Demos("ET", "etmain");
                 h.Paths("ET", "image-et.exe");
 
-                Assert.True(RestartsInOtherDomain(FillAndSaveSettings));
+                Assert.Equal("restarted", Harness.InOtherDomain(FillAndSaveSettings));
 
                 string[] lines = { "RTCW", h.Folder("ET"), "etmain", "/games/rtcw", "osp", "image.exe", "image.exe" };
                 Assert.Equal(lines, File.ReadAllLines("Paths.ini"));
@@ -97,7 +77,7 @@ namespace AutoRecorder.Tests
                 h.Paths(before, "image-et.exe");
                 string[] lines = File.ReadAllLines("Paths.ini");
 
-                Assert.True(RestartsInOtherDomain(ClickGameMenu, menu));
+                Assert.Equal("restarted", Harness.InOtherDomain(ClickGameMenu, menu));
 
                 lines[0] = after;
                 Assert.Equal(lines, File.ReadAllLines("Paths.ini"));
