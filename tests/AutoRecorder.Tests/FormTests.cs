@@ -9,13 +9,6 @@ namespace AutoRecorder.Tests
 {
     public class FormTests
     {
-        static AutoRecorder Open(Harness h, string recorder)
-        {
-            h.Demos("ET", "etmain", "frag1.dm_84", "frag2.dm_84");
-            h.Paths("ET", recorder);
-            return h.Open();
-        }
-
         static void Raise(DataGridView grid, string method, EventArgs args) =>
             typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
                 .Invoke(grid, new object[] { args });
@@ -30,7 +23,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, recorder);
+                var form = h.OpenET(recorder);
                 Harness.Fill(form, "500", "myconf",
                     new object[] { "frag1", "Video", "5000", "8000", "exec a", "exec b" },
                     new object[] { "frag2", "Audio", "3000", "4000" });
@@ -69,7 +62,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, "image-et.exe");
+                var form = h.OpenET("image-et.exe");
                 Harness.Fill(form, "", "myconf", new object[] { "frag1", "Video", "5000", "8000" });
                 string dat = Path.Combine(h.Root, "cuts.dat");
                 Harness.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = dat;
@@ -86,7 +79,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, "image-et.exe");
+                var form = h.OpenET("image-et.exe");
                 var grid = Harness.Get<DataGridView>(form, "dataGrid");
                 Harness.Fill(form, "0", "", new object[] { "frag1", "Video", "1", "2", "exec a" }, new object[] { "frag2", "Video", "1", "2" });
 
@@ -115,7 +108,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, "image-et.exe");
+                var form = h.OpenET("image-et.exe");
 
                 h.Answer(Harness.Get<ToolStripMenuItem>(form, "AboutMenu").PerformClick);
 
@@ -125,7 +118,7 @@ namespace AutoRecorder.Tests
 
         static void CloseMain()
         {
-            var main = SettingsTests.ShowMain();
+            var main = Harness.ShowMain();
             Harness.Get<ToolStripMenuItem>(main, "CloseMenu").PerformClick();
             AppDomain.CurrentDomain.SetData("result", main.IsDisposed || !main.Visible ? Application.OpenForms.Count : -1);
         }

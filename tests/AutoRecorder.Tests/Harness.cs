@@ -48,6 +48,22 @@ namespace AutoRecorder.Tests
             return form;
         }
 
+        /// <summary>An ET game folder with two demos, the given ET recorder, and the form open.</summary>
+        public AutoRecorder OpenET(string recorder)
+        {
+            Demos("ET", "etmain", "frag1.dm_84", "frag2.dm_84");
+            Paths("ET", recorder);
+            return Open();
+        }
+
+        /// <summary>Shows the main form where no message box is expected (no Harness.Answer).</summary>
+        public static AutoRecorder ShowMain()
+        {
+            var main = new AutoRecorder();
+            main.Show();
+            return main;
+        }
+
         /// <summary>
         /// Runs the action while a timer records and closes each message box ("caption|text") and
         /// accepts each file dialog with the FileName the test gave it.

@@ -9,13 +9,6 @@ namespace AutoRecorder.Tests
         static readonly object[] Video = { "frag1", "Video", "5000", "8000", "exec a", "exec b" };
         static readonly object[] Audio = { "frag2", "Audio", "3000", "4000" };
 
-        static AutoRecorder Open(Harness h, string recorder)
-        {
-            h.Demos("ET", "etmain", "frag1.dm_84", "frag2.dm_84");
-            h.Paths("ET", recorder);
-            return h.Open();
-        }
-
         static void Click(Harness h, AutoRecorder form, string button) =>
             h.Answer(Harness.Get<Button>(form, button).PerformClick);
 
@@ -27,7 +20,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, "image-et.exe");
+                var form = h.OpenET("image-et.exe");
                 Harness.Fill(form, "1000", "myconf", Audio, Video);
 
                 Click(h, form, "button_generate");
@@ -55,7 +48,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, "image.exe");
+                var form = h.OpenET("image.exe");
                 Harness.Fill(form, "100", "30", Video, Audio, new object[] { "frag1", "Video", "6000", "7000" });
 
                 Click(h, form, "button_generate");
@@ -109,7 +102,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, recorder);
+                var form = h.OpenET(recorder);
                 Harness.Fill(form, "1000", "myconf", Video, Audio);
 
                 Click(h, form, "button_preview");
@@ -132,7 +125,7 @@ namespace AutoRecorder.Tests
         {
             using (var h = new Harness())
             {
-                var form = Open(h, recorder);
+                var form = h.OpenET(recorder);
                 Harness.Fill(form, offset, config);
                 if (stop != null)
                     Harness.Fill(form, offset, config, new object[] { "frag1", "Video", "5000", stop });

@@ -8,13 +8,6 @@ namespace AutoRecorder.Tests
 {
     public class SettingsTests
     {
-        internal static AutoRecorder ShowMain()
-        {
-            var main = new AutoRecorder();
-            main.Show();
-            return main;
-        }
-
         static void Restarted(Action click)
         {
             try { click(); }
@@ -23,7 +16,7 @@ namespace AutoRecorder.Tests
 
         static void FillAndSaveSettings()
         {
-            Harness.Get<ToolStripMenuItem>(ShowMain(), "SettingsMenu").PerformClick();
+            Harness.Get<ToolStripMenuItem>(Harness.ShowMain(), "SettingsMenu").PerformClick();
             Settings settings = Application.OpenForms.OfType<Settings>().Single();
             Harness.Get<ComboBox>(settings, "comboBox_game").SelectedItem = "RTCW";
             Harness.Get<TextBox>(settings, "textBox_RTCWfolder").Text = "/games/rtcw";
@@ -34,7 +27,7 @@ namespace AutoRecorder.Tests
 
         static void ClickGameMenu()
         {
-            Restarted(Harness.Get<ToolStripMenuItem>(ShowMain(), (string)AppDomain.CurrentDomain.GetData("input")).PerformClick);
+            Restarted(Harness.Get<ToolStripMenuItem>(Harness.ShowMain(), (string)AppDomain.CurrentDomain.GetData("input")).PerformClick);
         }
 
         [Fact]
