@@ -1124,7 +1124,7 @@ namespace AutoRecorder
                     // The range test is repeated for every character and gives the same result
                     // each time. The digit test before it decides the outcome on the first bad
                     // character.
-                    if (int.Parse(valor) <= x-1 || int.Parse(valor) >= y+1)
+                    if (int.TryParse(valor, out int numero) == false || numero <= x-1 || numero >= y+1)
                     {
                         return false;
                     }
@@ -1155,6 +1155,26 @@ namespace AutoRecorder
             if (a == "false")
             {
                 return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Returns false when a real row has an empty cell among the first four columns. Save
+        /// calls ToString on those cells, so it checks with this first.
+        /// </summary>
+        private bool checkDatagridFilled()
+        {
+            for (int linhas = 0; linhas < dataGrid.Rows.Count - 1; linhas++)
+            {
+                for (int colunas = 0; colunas < 4; colunas++)
+                {
+                    if (dataGrid.Rows[linhas].Cells[colunas].Value == null)
+                    {
+                        return false;
+                    }
+                }
             }
 
             return true;
@@ -1427,6 +1447,11 @@ namespace AutoRecorder
                     {
                         normalizeDatagrid();
                         finishEditMode();
+                        if (checkDatagridFilled() == false)
+                        {
+                            MessageBox.Show("Missing some data. Fill the blanks!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         String Offset = textBox_offset.Text.Trim();
                         // The offset is converted only to make sure it is a number; text that is
                         // not a number throws before the file is created.
@@ -1435,18 +1460,24 @@ namespace AutoRecorder
                         FileStream saving = new FileStream(str_save, FileMode.Create, FileAccess.ReadWrite);
                         StreamWriter save1;
                         save1 = new StreamWriter(saving);
-                        // In this format the header ends with a trailing slash. The other recorder
-                        // writes the header without it, and the loader reads only the first two
-                        // fields either way.
-                        save1.WriteLine(Offset + "/" + Fps + "/");
-                        for (int i = 0; i < (dataGrid.Rows.Count - 1); ++i)
+                        try
                         {
-                            // The first four columns are not normalized, so an empty cell among
-                            // them is null when ToString is called here.
-                            save1.WriteLine(dataGrid.Rows[i].Cells[0].Value.ToString() + "/" + dataGrid.Rows[i].Cells[1].Value.ToString() + "/" + dataGrid.Rows[i].Cells[2].Value.ToString() + "/" + dataGrid.Rows[i].Cells[3].Value.ToString() + "/" + dataGrid.Rows[i].Cells[4].Value.ToString() + "/" + dataGrid.Rows[i].Cells[5].Value.ToString());
+                            // In this format the header ends with a trailing slash. The other recorder
+                            // writes the header without it, and the loader reads only the first two
+                            // fields either way.
+                            save1.WriteLine(Offset + "/" + Fps + "/");
+                            for (int i = 0; i < (dataGrid.Rows.Count - 1); ++i)
+                            {
+                                // The first four columns are not normalized; checkDatagridFilled
+                                // above turned away a row with an empty cell among them.
+                                save1.WriteLine(dataGrid.Rows[i].Cells[0].Value.ToString() + "/" + dataGrid.Rows[i].Cells[1].Value.ToString() + "/" + dataGrid.Rows[i].Cells[2].Value.ToString() + "/" + dataGrid.Rows[i].Cells[3].Value.ToString() + "/" + dataGrid.Rows[i].Cells[4].Value.ToString() + "/" + dataGrid.Rows[i].Cells[5].Value.ToString());
+                            }
                         }
-                        save1.Close();
-                        saving.Close();
+                        finally
+                        {
+                            save1.Close();
+                            saving.Close();
+                        }
                         MessageBox.Show("Saved!", "Save: Done", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     }
@@ -1463,19 +1494,30 @@ namespace AutoRecorder
                     {
                         normalizeDatagrid();
                         finishEditMode();
+                        if (checkDatagridFilled() == false)
+                        {
+                            MessageBox.Show("Missing some data. Fill the blanks!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         String Offset = textBox_offset.Text.Trim();
                         int _Offset = Convert.ToInt32(Offset);
                         String Fps = textBox_avidemo.Text.Trim();
                         FileStream saving = new FileStream(str_save, FileMode.Create, FileAccess.ReadWrite);
                         StreamWriter save1;
                         save1 = new StreamWriter(saving);
-                        save1.WriteLine(Offset + "/" + Fps);
-                        for (int i = 0; i < (dataGrid.Rows.Count - 1); ++i)
+                        try
                         {
-                            save1.WriteLine(dataGrid.Rows[i].Cells[0].Value.ToString() + "/" + dataGrid.Rows[i].Cells[1].Value.ToString() + "/" + dataGrid.Rows[i].Cells[2].Value.ToString() + "/" + dataGrid.Rows[i].Cells[3].Value.ToString() + "/" + dataGrid.Rows[i].Cells[4].Value.ToString() + "/" + dataGrid.Rows[i].Cells[5].Value.ToString());
+                            save1.WriteLine(Offset + "/" + Fps);
+                            for (int i = 0; i < (dataGrid.Rows.Count - 1); ++i)
+                            {
+                                save1.WriteLine(dataGrid.Rows[i].Cells[0].Value.ToString() + "/" + dataGrid.Rows[i].Cells[1].Value.ToString() + "/" + dataGrid.Rows[i].Cells[2].Value.ToString() + "/" + dataGrid.Rows[i].Cells[3].Value.ToString() + "/" + dataGrid.Rows[i].Cells[4].Value.ToString() + "/" + dataGrid.Rows[i].Cells[5].Value.ToString());
+                            }
                         }
-                        save1.Close();
-                        saving.Close();
+                        finally
+                        {
+                            save1.Close();
+                            saving.Close();
+                        }
                         
                     }
 
@@ -1514,37 +1556,42 @@ namespace AutoRecorder
 
                     System.IO.StreamReader open_arq;
                     open_arq = new System.IO.StreamReader(str_open);
-                    // Only the first two header fields are used: the offset and the config text.
-                    __1 = open_arq.ReadLine().Split('/');
-                    textBox_offset.Text = __1[0].Trim();
-                    textBox_avidemo.Text = __1[1].Trim();
-
-                    int i = 0;
-                    // The line is read into __2[0], and the split then replaces the whole array. A
-                    // line with fewer than six fields makes __2[j] run out of range.
-                    while ((__2[0] = open_arq.ReadLine()) != null)
+                    try
                     {
-                        // Rows.Add inserts each new row before the placeholder, so index i is the
-                        // row that was just added.
-                        dataGrid.Rows.Add();
-                        __2 = __2[0].Split('/');
-                        DataGridViewComboBoxCell col = (DataGridViewComboBoxCell)dataGrid.Rows[i].Cells[0];
-                        for (int j = 0; j < 6; j++)
+                        // Only the first two header fields are used: the offset and the config text.
+                        __1 = open_arq.ReadLine().Split('/');
+                        textBox_offset.Text = __1[0].Trim();
+                        textBox_avidemo.Text = __1[1].Trim();
+
+                        int i = 0;
+                        // The line is read into __2[0], and the split then replaces the whole array. A
+                        // line with fewer than six fields makes __2[j] run out of range.
+                        while ((__2[0] = open_arq.ReadLine()) != null)
                         {
-                            if (j == 0)
+                            // Rows.Add inserts each new row before the placeholder, so index i is the
+                            // row that was just added.
+                            dataGrid.Rows.Add();
+                            __2 = __2[0].Split('/');
+                            DataGridViewComboBoxCell col = (DataGridViewComboBoxCell)dataGrid.Rows[i].Cells[0];
+                            for (int j = 0; j < 6; j++)
                             {
-                                col.Items.Add(__2[0]);
-                                col.ReadOnly = true;
+                                if (j == 0)
+                                {
+                                    col.Items.Add(__2[0]);
+                                    col.ReadOnly = true;
+                                }
+
+                                dataGrid.Rows[i].Cells[j].Value = __2[j];
+
+
                             }
-
-                            dataGrid.Rows[i].Cells[j].Value = __2[j];
-
-
+                            i++;
                         }
-                        i++;
                     }
-
-                    open_arq.Close();
+                    finally
+                    {
+                        open_arq.Close();
+                    }
 
                 }
 
@@ -1556,32 +1603,37 @@ namespace AutoRecorder
 
                     System.IO.StreamReader open_arq;
                     open_arq = new System.IO.StreamReader(str_open);
-                    __1 = open_arq.ReadLine().Split('/');
-                    textBox_offset.Text = __1[0].Trim();
-                    textBox_avidemo.Text = __1[1].Trim();
-
-                    int i = 0;
-                    while ((__2[0] = open_arq.ReadLine()) != null)
+                    try
                     {
-                        dataGrid.Rows.Add();
-                        __2 = __2[0].Split('/');
-                        DataGridViewComboBoxCell col = (DataGridViewComboBoxCell)dataGrid.Rows[i].Cells[0];
-                        for (int j = 0; j < 6; j++)
+                        __1 = open_arq.ReadLine().Split('/');
+                        textBox_offset.Text = __1[0].Trim();
+                        textBox_avidemo.Text = __1[1].Trim();
+
+                        int i = 0;
+                        while ((__2[0] = open_arq.ReadLine()) != null)
                         {
-                            if (j == 0)
+                            dataGrid.Rows.Add();
+                            __2 = __2[0].Split('/');
+                            DataGridViewComboBoxCell col = (DataGridViewComboBoxCell)dataGrid.Rows[i].Cells[0];
+                            for (int j = 0; j < 6; j++)
                             {
-                                col.Items.Add(__2[0]);
-                                col.ReadOnly = true;
+                                if (j == 0)
+                                {
+                                    col.Items.Add(__2[0]);
+                                    col.ReadOnly = true;
+                                }
+
+                                dataGrid.Rows[i].Cells[j].Value = __2[j];
+
+
                             }
-
-                            dataGrid.Rows[i].Cells[j].Value = __2[j];
-
-
+                            i++;
                         }
-                        i++;
                     }
-
-                    open_arq.Close();
+                    finally
+                    {
+                        open_arq.Close();
+                    }
                    
                 }
             }

@@ -57,13 +57,15 @@ namespace AutoRecorder.Tests
             }
         }
 
-        [Fact]
-        public void Save_without_an_offset_is_an_error_and_writes_nothing()
+        [Theory]
+        [InlineData("", "8000")]
+        [InlineData("500", null)]
+        public void Save_without_an_offset_or_a_stop_frame_is_an_error_and_writes_nothing(string offset, string stop)
         {
             using (var h = new Harness())
             {
                 var form = h.OpenET("image-et.exe");
-                Harness.Fill(form, "", "myconf", new object[] { "frag1", "Video", "5000", "8000" });
+                Harness.Fill(form, offset, "myconf", new object[] { "frag1", "Video", "5000", stop });
                 string dat = Path.Combine(h.Root, "cuts.dat");
                 Harness.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = dat;
 
