@@ -242,8 +242,8 @@ namespace AutoRecorder
                                 
                                 // The offset widens the window on both sides. For example, start
                                 // 5000, stop 8000 and offset 1000 give 4000 and 9000.
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
                                                
 
                                 // Every row except the last chains to the next demoN. The last
@@ -254,21 +254,21 @@ namespace AutoRecorder
                                     // The "start" variable schedules this row's extra config at
                                     // the widened start frame. "fastForward" then runs the demo at
                                     // timescale 50 until that config resets timescale to 1.
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start  exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start  exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
 
                                     cg_save.WriteLine("timescale 1");
                                     cg_save.WriteLine("echo ^1*Video Record Simulation*");
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"cl_Avidemo 0; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"cl_Avidemo 0; vstr next\"");
                                     cg_save.WriteLine("cl_avidemo 0");
                                 }
 
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
                                     // fastForward and end are written only with the last row, yet
                                     // every earlier demoN uses them. This works because all of
                                     // demos.cfg is executed before "vstr demo0" runs. A change
@@ -281,7 +281,7 @@ namespace AutoRecorder
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"cl_Avidemo 0; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"cl_Avidemo 0; vstr next\"");
                                     cg_save.WriteLine("cl_avidemo 0");
                                 }
                             }
@@ -293,26 +293,26 @@ namespace AutoRecorder
                             {
 
 
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
 
                                     cg_save.WriteLine("timescale 1");
                                     cg_save.WriteLine("echo ^1*Audio Record Simulation*");
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"wav_stoprecord; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"wav_stoprecord; vstr next\"");
                                 }
 
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
                                     demos_save.WriteLine("set fastForward \"timescale 50\"");
                                     demos_save.WriteLine("set end \"quit\"");
 
@@ -321,7 +321,7 @@ namespace AutoRecorder
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"wav_stoprecord; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"wav_stoprecord; vstr next\"");
                                 }
                             }
                             cg_save.Close();
@@ -465,26 +465,26 @@ namespace AutoRecorder
                                                   
                             if ((string)dataGrid.Rows[i].Cells[1].Value == "Video")
                             {
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + "; vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + "; vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
                                     // captureN schedules stop.cfg at the widened stop frame, runs
                                     // the row's exec-at-time text, then starts "rec" (video) or
                                     // "rec1" (audio).
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr rec\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr rec\"");
 
                                 }
 
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + "; vstr capture" + i + "; set nextdemo quit\"");
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr rec\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + "; vstr capture" + i + "; set nextdemo quit\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr rec\"");
                                     // rec and rec1 are defined only after the last row. They exist
                                     // by the time any captureN runs, because demos.cfg is executed
                                     // in full before demo0 starts.
@@ -501,22 +501,22 @@ namespace AutoRecorder
                             {
 
 
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + ";  vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr rec1\"");                               
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + ";  vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr rec1\"");                               
 
                                 }
 
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + ";  vstr capture" + i + "; set nextdemo quit\"");
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr rec1\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + ";  vstr capture" + i + "; set nextdemo quit\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr rec1\"");
 
                                     demos_save.WriteLine("set rec \"img_motionblur 1; wait 20; timescale 1; echo ^1*Video Record Simulation*\"");
                                     demos_save.WriteLine("set rec1 \"wait 20; timescale 1; echo ^1*Audio Record Simulation*\"");
@@ -668,13 +668,13 @@ namespace AutoRecorder
 
                             if ((string)dataGrid.Rows[i].Cells[1].Value == "Video")
                             {
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start  exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start  exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
 
                                     cg_save.WriteLine("timescale 1");
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
@@ -683,14 +683,14 @@ namespace AutoRecorder
                                     // The recording is stopped at the widened stop frame before
                                     // "next" continues the chain. cl_avidemo then starts recording
                                     // right after this line is scheduled.
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"cl_Avidemo 0; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"cl_Avidemo 0; vstr next\"");
                                     cg_save.WriteLine("cl_avidemo " + __Fps);
                                 }
 
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
                                     demos_save.WriteLine("set fastForward \"timescale 50\"");
                                     demos_save.WriteLine("set end \"quit\"");
 
@@ -698,7 +698,7 @@ namespace AutoRecorder
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"cl_Avidemo 0; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"cl_Avidemo 0; vstr next\"");
                                     cg_save.WriteLine("cl_avidemo " + __Fps);
                                 }
                             }
@@ -707,19 +707,19 @@ namespace AutoRecorder
                             {
 
 
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr demo" + (i + 1) + "; vstr start; vstr fastForward\"");
 
                                     cg_save.WriteLine("timescale 1");
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"wav_stoprecord; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"wav_stoprecord; vstr next\"");
                                     // Every audio row records to a file named after the demo and
                                     // the row index, so two cuts of one demo keep apart.
                                     cg_save.WriteLine("wav_record " + __Demos[i] + "_" + i);
@@ -728,7 +728,7 @@ namespace AutoRecorder
                                
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + var1 + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 60; set start exec_at_time " + firstFrame + " extra/" + __Demos[i] + "_" + i + ".cfg; set next vstr end; vstr start; vstr fastForward\"");
                                     demos_save.WriteLine("set fastForward \"timescale 50\"");
                                     demos_save.WriteLine("set end \"quit\"");
 
@@ -736,7 +736,7 @@ namespace AutoRecorder
                                     cg_save.WriteLine("set extra \"" + __Exec_at_time[i] + "\"");
                                     cg_save.WriteLine("vstr extra");
                                     cg_save.WriteLine("wait");
-                                    cg_save.WriteLine("exec_at_time " + var2 + " " + "\"wav_stoprecord; vstr next\"");
+                                    cg_save.WriteLine("exec_at_time " + lastFrame + " " + "\"wav_stoprecord; vstr next\"");
                                     cg_save.WriteLine("wav_record " + __Demos[i] + "_" + i);
                                 }
                             }
@@ -874,26 +874,26 @@ namespace AutoRecorder
                         {
                             if ((string)dataGrid.Rows[i].Cells[1].Value == "Video")
                             {
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + "; vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + "; vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
                                     // Video rows share one "recVid" alias. It is defined only in
                                     // the last row's block, so it is defined only when the last
                                     // row is a Video or an Audio row.
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr recVid\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr recVid\"");
 
                                 }
 
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + "; vstr capture" + i + "; set nextdemo quit\"");
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr recVid\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + "; vstr capture" + i + "; set nextdemo quit\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr recVid\"");
                                     demos_save.WriteLine("set recVid \"cl_avidemo 1; img_motionblur 1; wait 20; timescale 1\"");
                                     // The "Config" text is executed as a config name at the end of
                                     // demos.cfg.
@@ -905,17 +905,17 @@ namespace AutoRecorder
                             {
 
 
-                                Int64 var1 = (__Start_Frame[i] - (_Offset));
-                                Int64 var2 = (__Stop_Frame[i] + (_Offset));
+                                Int64 firstFrame = (__Start_Frame[i] - (_Offset));
+                                Int64 lastFrame = (__Stop_Frame[i] + (_Offset));
 
                                 if (i < (dataGrid.Rows.Count - 2))
                                 {
 
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + var1 + "; vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + "; wait 100; img_demoseek " + firstFrame + "; vstr capture" + i + "; set nextdemo vstr demo" + (i + 1) + "\"");
                                     // Audio rows each get their own recN alias, so that each row's
                                     // wav_record writes to a file named after the demo and the row
                                     // index.
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr rec" + i + "\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr rec" + i + "\"");
                                     demos_save.WriteLine("set rec" + i + " \"wav_record " + __Demos[i] + "_" + i + "; wait 20; timescale 1\"");
 
                                 }
@@ -923,8 +923,8 @@ namespace AutoRecorder
 
                                 if (i == dataGrid.Rows.Count - 2)
                                 {
-                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + ";wait 100; img_demoseek " + var1 + "; vstr capture" + i + "; set nextdemo quit\"");
-                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + var2 + " stop; " + __Exec_at_time[i] + "; vstr rec" + i + "\"");
+                                    demos_save.WriteLine("set demo" + i + " \"demo " + __Demos[i] + "; " + __Exec[i] + ";wait 100; img_demoseek " + firstFrame + "; vstr capture" + i + "; set nextdemo quit\"");
+                                    demos_save.WriteLine("set capture" + i + " \"exec_at_time " + lastFrame + " stop; " + __Exec_at_time[i] + "; vstr rec" + i + "\"");
                                     demos_save.WriteLine("set rec" + i + " \"wav_record " + __Demos[i] + "_" + i + "; wait 20; timescale 1\"");
                                     demos_save.WriteLine("set recVid \"cl_avidemo 1; img_motionblur 1; wait 20; timescale 1\"");
                                     demos_save.WriteLine("exec " + __Fps);
@@ -1551,37 +1551,37 @@ namespace AutoRecorder
                 if (GAMERECORDER == "image-et.exe")
                 {
                     resetDatagrid();
-                    String[] __1 = new string[2];
-                    String[] __2 = new string[6];
+                    String[] __Header = new string[2];
+                    String[] __Fields = new string[6];
 
                     System.IO.StreamReader open_arq;
                     open_arq = new System.IO.StreamReader(str_open);
                     try
                     {
                         // Only the first two header fields are used: the offset and the config text.
-                        __1 = open_arq.ReadLine().Split('/');
-                        textBox_offset.Text = __1[0].Trim();
-                        textBox_avidemo.Text = __1[1].Trim();
+                        __Header = open_arq.ReadLine().Split('/');
+                        textBox_offset.Text = __Header[0].Trim();
+                        textBox_avidemo.Text = __Header[1].Trim();
 
                         int i = 0;
-                        // The line is read into __2[0], and the split then replaces the whole array. A
-                        // line with fewer than six fields makes __2[j] run out of range.
-                        while ((__2[0] = open_arq.ReadLine()) != null)
+                        // The line is read into __Fields[0], and the split then replaces the whole array. A
+                        // line with fewer than six fields makes __Fields[j] run out of range.
+                        while ((__Fields[0] = open_arq.ReadLine()) != null)
                         {
                             // Rows.Add inserts each new row before the placeholder, so index i is the
                             // row that was just added.
                             dataGrid.Rows.Add();
-                            __2 = __2[0].Split('/');
+                            __Fields = __Fields[0].Split('/');
                             DataGridViewComboBoxCell col = (DataGridViewComboBoxCell)dataGrid.Rows[i].Cells[0];
                             for (int j = 0; j < 6; j++)
                             {
                                 if (j == 0)
                                 {
-                                    col.Items.Add(__2[0]);
+                                    col.Items.Add(__Fields[0]);
                                     col.ReadOnly = true;
                                 }
 
-                                dataGrid.Rows[i].Cells[j].Value = __2[j];
+                                dataGrid.Rows[i].Cells[j].Value = __Fields[j];
 
 
                             }
@@ -1598,32 +1598,32 @@ namespace AutoRecorder
                 if (GAMERECORDER == "image.exe")
                 {
                     resetDatagrid();
-                    String[] __1 = new string[2];
-                    String[] __2 = new string[6];
+                    String[] __Header = new string[2];
+                    String[] __Fields = new string[6];
 
                     System.IO.StreamReader open_arq;
                     open_arq = new System.IO.StreamReader(str_open);
                     try
                     {
-                        __1 = open_arq.ReadLine().Split('/');
-                        textBox_offset.Text = __1[0].Trim();
-                        textBox_avidemo.Text = __1[1].Trim();
+                        __Header = open_arq.ReadLine().Split('/');
+                        textBox_offset.Text = __Header[0].Trim();
+                        textBox_avidemo.Text = __Header[1].Trim();
 
                         int i = 0;
-                        while ((__2[0] = open_arq.ReadLine()) != null)
+                        while ((__Fields[0] = open_arq.ReadLine()) != null)
                         {
                             dataGrid.Rows.Add();
-                            __2 = __2[0].Split('/');
+                            __Fields = __Fields[0].Split('/');
                             DataGridViewComboBoxCell col = (DataGridViewComboBoxCell)dataGrid.Rows[i].Cells[0];
                             for (int j = 0; j < 6; j++)
                             {
                                 if (j == 0)
                                 {
-                                    col.Items.Add(__2[0]);
+                                    col.Items.Add(__Fields[0]);
                                     col.ReadOnly = true;
                                 }
 
-                                dataGrid.Rows[i].Cells[j].Value = __2[j];
+                                dataGrid.Rows[i].Cells[j].Value = __Fields[j];
 
 
                             }
