@@ -175,7 +175,6 @@ namespace AutoRecorder
                     }
 
 
-                    int w = 0;
                     for (int i = 0; i < dataGrid.Rows.Count - 1; i++)
                     {
 
@@ -184,7 +183,6 @@ namespace AutoRecorder
                         __Stop_Frame[i] = Convert.ToInt64(dataGrid.Rows[i].Cells[3].Value);
                         __Exec[i] = Convert.ToString(dataGrid.Rows[i].Cells[4].Value);
                         __Exec_at_time[i] = Convert.ToString(dataGrid.Rows[i].Cells[5].Value);
-                        w++;
                     }
 
                     // stopBiggerThanStart returns true when some row has a bad frame pair, so
@@ -401,7 +399,6 @@ namespace AutoRecorder
                         __Exec_at_time[i] = "";
                     }
 
-                    int w = 0;
                     for (int i = 0; i < (dataGrid.Rows.Count - 1); i++)
                     {
 
@@ -410,7 +407,6 @@ namespace AutoRecorder
                         __Stop_Frame[i] = Convert.ToInt64(dataGrid.Rows[i].Cells[3].Value);
                         __Exec[i] = Convert.ToString(dataGrid.Rows[i].Cells[4].Value);
                         __Exec_at_time[i] = Convert.ToString(dataGrid.Rows[i].Cells[5].Value);
-                        w++;
                     }
 
                     
@@ -606,8 +602,8 @@ namespace AutoRecorder
                     }
 
 
-                    // w counts the rows read and is reported as "Captures" in the final message.
-                    int w = 0;
+                    // The rows read, shown as "Captures" in the final message.
+                    int captures = 0;
                     for (int i = 0; i < (dataGrid.Rows.Count - 1); i++)
                     {
                         
@@ -616,7 +612,7 @@ namespace AutoRecorder
                         __Stop_Frame[i] = Convert.ToInt64(dataGrid.Rows[i].Cells[3].Value);
                         __Exec[i] = Convert.ToString(dataGrid.Rows[i].Cells[4].Value);
                         __Exec_at_time[i] = Convert.ToString(dataGrid.Rows[i].Cells[5].Value);
-                        w++;
+                        captures++;
                     }
 
                     
@@ -748,7 +744,7 @@ namespace AutoRecorder
 
                         // The fps and the capture count are shown so the written run can be
                         // checked.
-                        MessageBox.Show("Scripts got generated properly. Press Launch game now!" + "\n\nFps: " + __Fps + "\nCaptures: " + w, "Scripts Generator", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Scripts got generated properly. Press Launch game now!" + "\n\nFps: " + __Fps + "\nCaptures: " + captures, "Scripts Generator", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     }
                     else
@@ -816,7 +812,7 @@ namespace AutoRecorder
                         __Exec_at_time[i] = "";
                     }
 
-                    int w = 0;
+                    int captures = 0;
 
                     for (int i = 0; i < (dataGrid.Rows.Count - 1); i++)
                     {
@@ -826,7 +822,7 @@ namespace AutoRecorder
                         __Stop_Frame[i] = Convert.ToInt64(dataGrid.Rows[i].Cells[3].Value);
                         __Exec[i] = Convert.ToString(dataGrid.Rows[i].Cells[4].Value);
                         __Exec_at_time[i] = Convert.ToString(dataGrid.Rows[i].Cells[5].Value);
-                        w ++;
+                        captures++;
                     }
 
                     
@@ -939,7 +935,7 @@ namespace AutoRecorder
 
                         demos_save.Close();
                         demos.Close();
-                        MessageBox.Show("Scripts got generated properly. Press Launch game now!" + "\n\nCaptures: " + w , "Scripts Generator", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Scripts got generated properly. Press Launch game now!" + "\n\nCaptures: " + captures , "Scripts Generator", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     }
                     else
