@@ -185,9 +185,7 @@ namespace AutoRecorder
                         __Exec_at_time[i] = Convert.ToString(dataGrid.Rows[i].Cells[5].Value);
                     }
 
-                    // stopBiggerThanStart returns true when some row has a bad frame pair, so
-                    // false here means every row passed.
-                    if (checkDatagridEmpty() == false && stopBiggerThanStart() == false)
+                    if (checkDatagridEmpty() == false && stopNotBiggerThanStart() == false)
                     {
 
                         String FILE_NAME = GAMEPATH + @"\" + GAMEMOD + @"\demos.cfg";
@@ -348,7 +346,7 @@ namespace AutoRecorder
                             MessageBox.Show("The datagrid is empty or missing some user input!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
 
-                        if (stopBiggerThanStart() == true)
+                        if (stopNotBiggerThanStart() == true)
                         {
                             MessageBox.Show("The Stop Frame must be bigger than Start Frame!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -411,7 +409,7 @@ namespace AutoRecorder
 
                     
 
-                    if (checkDatagridEmpty() == false && stopBiggerThanStart() == false)
+                    if (checkDatagridEmpty() == false && stopNotBiggerThanStart() == false)
                     {
 
                         String FILE_NAME = GAMEPATH + @"\" + GAMEMOD + @"\demos.cfg";
@@ -545,7 +543,7 @@ namespace AutoRecorder
                         {
                             MessageBox.Show("The datagrid is empty or missing some user input!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-                        if (stopBiggerThanStart() == true)
+                        if (stopNotBiggerThanStart() == true)
                         {
                             MessageBox.Show("The Stop Frame must be bigger than Start Frame!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -617,7 +615,7 @@ namespace AutoRecorder
 
                     
 
-                    if (checkDatagridEmpty() == false && stopBiggerThanStart() == false)
+                    if (checkDatagridEmpty() == false && stopNotBiggerThanStart() == false)
                     {
 
 
@@ -753,7 +751,7 @@ namespace AutoRecorder
                         {
                             MessageBox.Show("The datagrid is empty or missing some user input!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-                        if (stopBiggerThanStart() == true)
+                        if (stopNotBiggerThanStart() == true)
                         {
                             MessageBox.Show("The Stop Frame must be bigger than Start Frame!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -827,7 +825,7 @@ namespace AutoRecorder
 
                     
 
-                    if (checkDatagridEmpty() == false && stopBiggerThanStart() == false)
+                    if (checkDatagridEmpty() == false && stopNotBiggerThanStart() == false)
                     {
 
                         String FILE_NAME = GAMEPATH + @"\" + GAMEMOD + @"\demos.cfg";
@@ -944,7 +942,7 @@ namespace AutoRecorder
                         {
                             MessageBox.Show("The datagrid is empty or missing some user input!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-                        if (stopBiggerThanStart() == true)
+                        if (stopNotBiggerThanStart() == true)
                         {
                             MessageBox.Show("The Stop Frame must be bigger than Start Frame!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -1213,19 +1211,19 @@ namespace AutoRecorder
         /// Returns true when any row fails: a start or stop frame of 0 or less, or a stop frame not
         /// greater than its start. It reads the arrays, so the grid must be copied into them first.
         /// </summary>
-        private bool stopBiggerThanStart()
+        private bool stopNotBiggerThanStart()
         {
-            bool a = true;
+            bool allPass = true;
 
             for (int i = 0; i < (dataGrid.Rows.Count - 1); i++)
             {
                 if (__Start_Frame[i] <= 0 || __Stop_Frame[i] <= 0 || __Stop_Frame[i] <= __Start_Frame[i])
                 {
-                    a = false;
+                    allPass = false;
                 }
             }
 
-            if (a == true)
+            if (allPass == true)
             {
                 return false;
             }
