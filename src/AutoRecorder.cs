@@ -1012,7 +1012,7 @@ namespace AutoRecorder
         /// Adds each name and then clears the list right away, so the placeholder's combo ends up
         /// empty. Callers run it before ListDemos so the list is rebuilt without duplicates.
         /// </summary>
-        void ListDemos1(string extension)
+        void ClearDemos(string extension)
         {
             
             String search = "*" + GAME_EXTENSION;
@@ -1252,7 +1252,7 @@ namespace AutoRecorder
         /// </summary>
         private void dataGrid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            ListDemos1(GAME_EXTENSION);
+            ClearDemos(GAME_EXTENSION);
             ListDemos(GAME_EXTENSION);
             dataGrid.Update();
             dataGrid.Refresh();
@@ -1261,7 +1261,7 @@ namespace AutoRecorder
         private void dataGrid_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
 
-            ListDemos1(GAME_EXTENSION);
+            ClearDemos(GAME_EXTENSION);
             ListDemos(GAME_EXTENSION);
             dataGrid.Update();
             dataGrid.Refresh();
