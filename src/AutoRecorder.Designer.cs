@@ -48,7 +48,7 @@ namespace AutoRecorder
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label_fpss = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox_fps = new System.Windows.Forms.TextBox();
             this.button_save = new System.Windows.Forms.Button();
             this.button_open = new System.Windows.Forms.Button();
             this.label_CountDemos = new System.Windows.Forms.Label();
@@ -298,7 +298,7 @@ namespace AutoRecorder
             // 
             this.groupBox1.BackColor = System.Drawing.Color.Transparent;
             this.groupBox1.Controls.Add(this.label_fpss);
-            this.groupBox1.Controls.Add(this.textBox1);
+            this.groupBox1.Controls.Add(this.textBox_fps);
             this.groupBox1.Controls.Add(this.label_Fps);
             this.groupBox1.Controls.Add(this.textBox_avidemo);
             this.groupBox1.Controls.Add(this.textBox_offset);
@@ -321,12 +321,12 @@ namespace AutoRecorder
             this.label_fpss.TabIndex = 7;
             this.label_fpss.Text = "FPS:";
             // 
-            // textBox1
+            // textBox_fps
             // 
-            this.textBox1.Location = new System.Drawing.Point(339, 14);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(32, 20);
-            this.textBox1.TabIndex = 6;
+            this.textBox_fps.Location = new System.Drawing.Point(339, 14);
+            this.textBox_fps.Name = "textBox_fps";
+            this.textBox_fps.Size = new System.Drawing.Size(32, 20);
+            this.textBox_fps.TabIndex = 6;
             // 
             // button_save
             // 
@@ -519,7 +519,7 @@ namespace AutoRecorder
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.Label label_fpss;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBox_fps;
         private System.Windows.Forms.DataGridViewComboBoxColumn Demos;
         private System.Windows.Forms.DataGridViewComboBoxColumn Audio;
         private System.Windows.Forms.DataGridViewTextBoxColumn StartFrame;

@@ -78,13 +78,13 @@ namespace AutoRecorder
                 {               
                         
                     ET_oldImage();
-                    textBox1.Enabled = true;
+                    textBox_fps.Enabled = true;
                     
                 }
 
                 if (PATHS[0] == "ET" && PATHS[5] == "image-et.exe")
                 {
-                    textBox1.Enabled = false;
+                    textBox_fps.Enabled = false;
                     ET_Image();
                     
                 }
@@ -92,7 +92,7 @@ namespace AutoRecorder
                 if (PATHS[0] == "RTCW" && PATHS[6] == "image.exe")
                 {
                     
-                    textBox1.Enabled = true;
+                    textBox_fps.Enabled = true;
                     
                     ET_oldImage();
                     
@@ -122,7 +122,7 @@ namespace AutoRecorder
 
                 if (PATHS[0] == "ET" && PATHS[5] == "image.exe")
                 {
-                    textBox1.Enabled = true;
+                    textBox_fps.Enabled = true;
                     
                     ET_previewOldImage();
 
@@ -130,14 +130,14 @@ namespace AutoRecorder
 
                 if (PATHS[0] == "ET" && PATHS[5] == "image-et.exe")
                 {
-                    textBox1.Enabled = false;
+                    textBox_fps.Enabled = false;
                     ET_previewImage();
 
                 }
 
                 if (PATHS[0] == "RTCW" && PATHS[6] == "image.exe")
                 {
-                    textBox1.Enabled = true;
+                    textBox_fps.Enabled = true;
                     ET_previewOldImage();
                 }
             }
@@ -1068,13 +1068,13 @@ namespace AutoRecorder
                     if (PATHS[5] == "image.exe")
                     {
 
-                        textBox1.Enabled = true;
+                        textBox_fps.Enabled = true;
                         
                     }
                     if (PATHS[5] == "image-et.exe")
                     {
 
-                        textBox1.Enabled = false;
+                        textBox_fps.Enabled = false;
                         
                     }
                 }
@@ -1091,7 +1091,7 @@ namespace AutoRecorder
                     label_game.Text = "Game: RTCW";
                     if (PATHS[6] == "image.exe")
                     {
-                        textBox1.Enabled = true;
+                        textBox_fps.Enabled = true;
                         
                     }
                 }
