@@ -1134,19 +1134,19 @@ namespace AutoRecorder
         /// </summary>
         private bool checkDatagridEmpty()
         {
-            String a = "";
+            String empty = "";
             for (int linhas = 0; linhas < dataGrid.Rows.Count - 1; linhas++)
             {
                 for (int colunas = 0; colunas < 4; colunas++)
                 {
                     if (dataGrid.Rows[linhas].Cells[colunas].Value != null)
                     {
-                        a = "false";
+                        empty = "false";
                     }
                 }
             }
 
-            if (a == "false")
+            if (empty == "false")
             {
                 return false;
             }
@@ -1180,15 +1180,13 @@ namespace AutoRecorder
         /// </summary>
         private void normalizeDatagrid()
         {
-            String a = " ";
-
             for (int linhas = 0; linhas < dataGrid.Rows.Count - 1; linhas++)
             {
                 for (int colunas = 4; colunas < 6; colunas++)
                 {
                     if (dataGrid.Rows[linhas].Cells[colunas].Value == null)
                     {
-                        dataGrid.Rows[linhas].Cells[colunas].Value = a;                        
+                        dataGrid.Rows[linhas].Cells[colunas].Value = " ";                        
                     }
                     
                 }
